@@ -14,7 +14,7 @@ namespace GARDAREN.Mobile.Axiome
 
 		#endregion
 		#region External Methods
-        [DllImport("UnitApi.dll")]
+        [DllImport("UnitApi.dll", CharSet = CharSet.Unicode)]
         private static extern 
             int UnitGetSerialNumber(string serialNumber, int nMaxLen);
 

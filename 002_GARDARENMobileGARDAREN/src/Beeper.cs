@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Threading;
-using GARDAREN.Mobile.StockControl.Device;
 
 namespace GARDAREN.Mobile.GARDAREN
 {

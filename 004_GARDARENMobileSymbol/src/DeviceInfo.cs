@@ -16,7 +16,7 @@ namespace GARDAREN.Mobile.Symbol
 
     static TerminalInfo terminalInfo = new TerminalInfo();
 
-    [DllImport("coredll.dll", SetLastError = true)]
+    [DllImport("coredll.dll", SetLastError = true, CharSet = CharSet.Unicode)]
     internal extern static int SystemParametersInfo(int uiAction, int uiParam,
         string pvParam, int fWinIni);
 
