@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
+using System.Threading;
 using System.IO;
+using System.Windows.Forms;
 using GARDAREN.Mobile.StockControl;
 using Xunit;
 
@@ -30,6 +33,74 @@ namespace GARDAREN.Mobile.Tests
 			Environment.SetEnvironmentVariable("TERMINAL_SERIAL_NUMBER", serialNumber);
 			Environment.SetEnvironmentVariable("TERMINAL_DEVICE_ID", deviceId);
 			Device.Initialize(FamilyFolder(family));
+		}
+
+		/// <summary>
+		/// Starts the terminal app as its Main does, on a Symbol MC9000 with no records and no
+		/// items, and shows its form.
+		/// </summary>
+		public static StockControlForm StartApp()
+		{
+			Start("Symbol", "Symbol MC9000", "MC9-TEST", "ABCDEFGHIJKLMNOP");
+			AppController.Start();
+			foreach (string table in new[] { "Record.DB", "Record.inf", "Item.DB" })
+				File.Delete(Path.Combine(AppController.AppFolderOnPermanentStorage, table));
+			MemoryCache.Clear();
+			StockControlForm form = new StockControlForm();
+			form.Show();
+			Xdotool("windowfocus " + form.Handle);
+			return form;
+		}
+
+		public static void StopApp(StockControlForm form)
+		{
+			form.Close();
+			AppController.Stop();
+		}
+
+		/// <summary>
+		/// Types as a user at the terminal would, into the window that has the input focus, e.g.
+		/// "type 123", "key Return", and lets the form handle it.
+		/// </summary>
+		public static void Xdotool(string arguments)
+		{
+			Process.Start("xdotool", arguments).WaitForExit();
+			Pump(300);
+		}
+
+		public static void Pump(int milliseconds)
+		{
+			DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
+			while (DateTime.Now < until)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		/// <summary>
+		/// Closes the next message box when it shows and returns its text.
+		/// </summary>
+		public static Func<string> CloseNextMessageBox()
+		{
+			string text = null;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.Modal)
+					{
+						timer.Stop();
+						text = open.Text;
+						open.Close();
+						return;
+					}
+				}
+			};
+			timer.Start();
+			return () => text;
 		}
 	}
 }

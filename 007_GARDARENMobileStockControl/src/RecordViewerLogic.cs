@@ -40,11 +40,12 @@ namespace GARDAREN.Mobile.StockControl
 				this.lblRecordField4Value = lblRecordField4Value;
 				this.keys = keys;
 
-				// A hidden text box receives the key presses, since the viewer shows only labels.
+				// A text box out of sight receives the key presses, since the viewer shows only
+				// labels; a hidden control could not take the focus.
 				txtKeyCatcher = new TextBox();
 				ctrlRecordViewer.Controls.Add(txtKeyCatcher);
 				txtKeyCatcher.KeyDown += new System.Windows.Forms.KeyEventHandler(txtKeyCatcher_KeyDown);
-				txtKeyCatcher.Visible = false;
+				txtKeyCatcher.Left = -1000;
 			}
 
 			#endregion
