@@ -18,13 +18,21 @@ namespace GARDAREN.Mobile.Tests
 	{
 		public static string FamilyFolder(string family)
 		{
+			return BuildFolder(Path.Combine("terminal", family));
+		}
+
+		/// <summary>
+		/// A folder the build makes under bin/: terminal/&lt;family&gt; or pc.
+		/// </summary>
+		public static string BuildFolder(string name)
+		{
 			for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
 			{
-				string folder = Path.Combine(dir.FullName, "bin", "terminal", family);
+				string folder = Path.Combine(Path.Combine(dir.FullName, "bin"), name);
 				if (Directory.Exists(folder))
 					return folder;
 			}
-			throw new DirectoryNotFoundException("bin/terminal/" + family);
+			throw new DirectoryNotFoundException("bin/" + name);
 		}
 
 		public static void Start(string family, string oemInfo, string serialNumber, string deviceId)

@@ -119,6 +119,8 @@ namespace GARDAREN.Mobile.StockControl
 			this.Text = BuildFormCaption();
 			this.Show();
 			this.BringToFront();
+			// The mode's first field could not take the focus while the form was hidden.
+			OperatingModeChanged();
 			// Until this flag is set, focus and key handlers ignore events raised while the form
 			// is still being built.
 			initialized = true;

@@ -1,10 +1,11 @@
 using System;
 using System.IO;
 using ActiveSync;
-using GARDAREN.Mobile.Connectivity;
 
 namespace GARDAREN.Mobile.StockControl
 {
+	using GARDAREN.Mobile.Connectivity;
+
 	/// <summary>
 	/// Provides device connection and files exchange facilities.
 	/// </summary>

@@ -6,6 +6,8 @@ namespace GARDAREN.Mobile.StockControl
 	using System.Globalization;
 	using System.IO;
 
+	using ActiveSync;
+
 	using GARDAREN.Mobile.Connectivity;
 
 	using Microsoft.Win32;
