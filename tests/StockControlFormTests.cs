@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using GARDAREN.Mobile.StockControl;
 using Xunit;
@@ -10,7 +11,9 @@ namespace GARDAREN.Mobile.Tests
 		[Fact]
 		public void DataEntryStoresAnInventoryRecordAndItsTotal()
 		{
-			StockControlForm form = Terminal.StartApp();
+			// The colour skin: typing must start in the item code, not in the first panel's field.
+			StockControlForm form = Terminal.StartApp("GARDAREN", "GARDAREN FiVE");
+			List<string> messageBoxes = Terminal.CloseMessageBoxes();
 			try
 			{
 				Terminal.Xdotool("type 4750000000011");
@@ -22,6 +25,7 @@ namespace GARDAREN.Mobile.Tests
 				Assert.Equal("4750000000011", record.Field1);
 				Assert.Equal("3", record.Field2);
 				Assert.Equal(3m, MemoryCache.Get("4750000000011", 0m));
+				Assert.Empty(messageBoxes);
 			}
 			finally
 			{
@@ -32,7 +36,8 @@ namespace GARDAREN.Mobile.Tests
 		[Fact]
 		public void RecordViewerDeletesTheNewestRecordAndItsTotal()
 		{
-			StockControlForm form = Terminal.StartApp();
+			StockControlForm form = Terminal.StartApp("Symbol", "Symbol MC9000");
+			List<string> messageBoxes = Terminal.CloseMessageBoxes();
 			try
 			{
 				foreach (string entry in new[] { "111", "2", "222", "5" })
@@ -47,6 +52,7 @@ namespace GARDAREN.Mobile.Tests
 				Assert.Equal("111", record.Field1);
 				Assert.Equal(0m, MemoryCache.Get("222", 0m));
 				Assert.Equal(2m, MemoryCache.Get("111", 0m));
+				Assert.Empty(messageBoxes);
 			}
 			finally
 			{

@@ -205,10 +205,10 @@ namespace GARDAREN.Mobile.Tests
 		{
 			for (int i = 1; i <= 10; i++)
 				RecordTable.Add(new Record("A", i.ToString(), "1", ""));
-			Func<string> messageBox = Terminal.CloseNextMessageBox();
+			List<string> messageBoxes = Terminal.CloseMessageBoxes();
 			RecordTable.Add(new Record("A", "11", "1", ""));
 
-			Assert.Equal("Demo mode", messageBox());
+			Assert.Equal(new[] { "Demo mode" }, messageBoxes);
 			Assert.Equal(10, RecordTable.RecordCount);
 		}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using System.IO;
@@ -44,12 +45,12 @@ namespace GARDAREN.Mobile.Tests
 		}
 
 		/// <summary>
-		/// Starts the terminal app as its Main does, on a Symbol MC9000 with no records and no
-		/// items, and shows its form.
+		/// Starts the terminal app as its Main does, on a terminal of the family, with no records
+		/// and no items, and shows its form.
 		/// </summary>
-		public static StockControlForm StartApp()
+		public static StockControlForm StartApp(string family, string oemInfo)
 		{
-			Start("Symbol", "Symbol MC9000", "MC9-TEST", "ABCDEFGHIJKLMNOP");
+			Start(family, oemInfo, "TEST-1", "ABCDEFGHIJKLMNOP");
 			AppController.Start();
 			foreach (string table in new[] { "Record.DB", "Record.inf", "Item.DB" })
 				File.Delete(Path.Combine(AppController.AppFolderOnPermanentStorage, table));
@@ -87,12 +88,17 @@ namespace GARDAREN.Mobile.Tests
 		}
 
 		/// <summary>
-		/// Closes the next message box when it shows and returns its text.
+		/// Closes each message box as it shows, while this thread handles its messages, and gives
+		/// the captions of those it closed; the closer of an earlier call stops.
 		/// </summary>
-		public static Func<string> CloseNextMessageBox()
+		static System.Windows.Forms.Timer messageBoxCloser;
+
+		public static List<string> CloseMessageBoxes()
 		{
-			string text = null;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			if (messageBoxCloser != null)
+				messageBoxCloser.Dispose();
+			List<string> captions = new List<string>();
+			System.Windows.Forms.Timer timer = messageBoxCloser = new System.Windows.Forms.Timer();
 			timer.Interval = 100;
 			timer.Tick += delegate
 			{
@@ -100,15 +106,14 @@ namespace GARDAREN.Mobile.Tests
 				{
 					if (open.Modal)
 					{
-						timer.Stop();
-						text = open.Text;
+						captions.Add(open.Text);
 						open.Close();
 						return;
 					}
 				}
 			};
 			timer.Start();
-			return () => text;
+			return captions;
 		}
 	}
 }
