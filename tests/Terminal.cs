@@ -87,12 +87,12 @@ namespace GARDAREN.Mobile.Tests
 			}
 		}
 
+		static System.Windows.Forms.Timer messageBoxCloser;
+
 		/// <summary>
 		/// Closes each message box as it shows, while this thread handles its messages, and gives
 		/// the captions of those it closed; the closer of an earlier call stops.
 		/// </summary>
-		static System.Windows.Forms.Timer messageBoxCloser;
-
 		public static List<string> CloseMessageBoxes()
 		{
 			if (messageBoxCloser != null)
