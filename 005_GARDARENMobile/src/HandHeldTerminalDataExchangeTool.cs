@@ -190,7 +190,7 @@ namespace GARDAREN.Mobile
 			
 			System.Diagnostics.Process stockControlDataExchangeProcess = new System.Diagnostics.Process();
 			
-			stockControlDataExchangeProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(stockControlDataExchangeAppPath, cmdLine);
+			stockControlDataExchangeProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(System.IO.Path.GetFullPath(stockControlDataExchangeAppPath), cmdLine);
 			// Output is redirected and echoed line by line. Reading it to the end before
 			// WaitForExit keeps a full pipe buffer from blocking the child while this process
 			// waits.

@@ -35,5 +35,37 @@ namespace GARDAREN.Mobile
 
 			return type;
 		}
+
+		/// <summary>
+		/// Turns one line of the terminal's record export, "HHT ID,type,field1,field2,field3", into
+		/// the old-style line: the running sequence number, the old type letter and the fields,
+		/// with the shelf number as field3 of an "F" line. An "F+" line sets the shelf number for
+		/// the "F" lines after it. Returns null for a line to drop.
+		/// </summary>
+		public static string Format(string record)
+		{
+			string[] fields = record.Split(',');
+			string type = fields[1];
+
+			if (type == inventoryWithShelvesGroupRecordType)
+			{
+				shelfCode = fields[2];
+				return null;
+			}
+
+			string oldStyleType = GetOldStyleRecordType(type);
+			if (oldStyleType == null)
+			{
+				return null;
+			}
+
+			fields[0] = (++recordSeqNo).ToString();
+			fields[1] = oldStyleType;
+			if (type == inventoryWithShelvesRecordType)
+			{
+				fields[4] = shelfCode;
+			}
+			return string.Join(",", fields);
+		}
 	}
 }
