@@ -57,6 +57,14 @@ namespace GARDAREN.Mobile.Tests
 		/// </summary>
 		public static int Run(string tool, string arguments, string workingFolder, out string output)
 		{
+			return Run(tool, arguments, workingFolder, null, out output);
+		}
+
+		/// <summary>
+		/// The same, calling whileRunning until the tool has ended.
+		/// </summary>
+		public static int Run(string tool, string arguments, string workingFolder, Action whileRunning, out string output)
+		{
 			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(Terminal.BuildFolder("pc"), tool) + "\" " + arguments);
 			start.WorkingDirectory = workingFolder;
 			start.UseShellExecute = false;
@@ -64,8 +72,13 @@ namespace GARDAREN.Mobile.Tests
 			start.EnvironmentVariables["MONO_IOMAP"] = "all";
 			using (Process process = Process.Start(start))
 			{
-				output = process.StandardOutput.ReadToEnd();
-				process.WaitForExit();
+				System.Threading.Tasks.Task<string> reading = process.StandardOutput.ReadToEndAsync();
+				while (!process.WaitForExit(50))
+				{
+					if (whileRunning != null)
+						whileRunning();
+				}
+				output = reading.Result;
 				return process.ExitCode;
 			}
 		}
