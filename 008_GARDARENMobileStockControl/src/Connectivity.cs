@@ -36,7 +36,7 @@ namespace GARDAREN.Mobile.Connectivity
 
 		public static bool DeviceFileExists(string deviceFile)
 		{
-			return Device.FileExists(deviceFile);
+			return ConnectedDevice.FileExists(deviceFile);
 		}
 
 		public static void CopyFileToDevice(string localFile, string deviceFile, bool overwrite)
@@ -46,7 +46,7 @@ namespace GARDAREN.Mobile.Connectivity
 
 		public static void CopyFileToDevice(string localFile, string deviceFile, bool overwrite, OperationProgressCallback progressCallback)
 		{
-			Device.CopyFileToDevice(localFile, deviceFile, overwrite, progressCallback);
+			ConnectedDevice.CopyFileToDevice(localFile, deviceFile, overwrite, progressCallback);
 		}
 
 		public static void CopyFileFromDevice(string localFile, string deviceFile, bool overwrite)
@@ -56,12 +56,12 @@ namespace GARDAREN.Mobile.Connectivity
 
 		public static void CopyFileFromDevice(string localFile, string deviceFile, bool overwrite, OperationProgressCallback progressCallback)
 		{
-			Device.CopyFileFromDevice(localFile, deviceFile, overwrite, progressCallback);
+			ConnectedDevice.CopyFileFromDevice(localFile, deviceFile, overwrite, progressCallback);
 		}
 
 		public static void DeleteDeviceFile(string deviceFile)
 		{
-			Device.DeleteDeviceFile(deviceFile);
+			ConnectedDevice.DeleteDeviceFile(deviceFile);
 		}
 
 		/// <summary>
@@ -70,7 +70,7 @@ namespace GARDAREN.Mobile.Connectivity
 		public static bool WaitForDeviceFile(string deviceFile)
 		{
 			DateTime deadline = DateTime.Now.AddSeconds(DeviceFileWaitTimeoutInSeconds);
-			while (!Device.FileExists(deviceFile))
+			while (!ConnectedDevice.FileExists(deviceFile))
 			{
 				if (DateTime.Now > deadline)
 					return false;
@@ -79,7 +79,7 @@ namespace GARDAREN.Mobile.Connectivity
 			return true;
 		}
 
-		private static Rapi Device
+		private static Rapi ConnectedDevice
 		{
 			get
 			{
