@@ -135,8 +135,7 @@ namespace Symbol.Barcode
 		}
 
 		/// <summary>
-		/// Fills the pending read with each complete line appended to the scanner input file since
-		/// the reader was enabled, and notifies the owner once per line.
+		/// Completes a pending read with one line of scanner input and notifies the owner.
 		/// </summary>
 		internal void Complete(string text, ReaderData pendingRead)
 		{
@@ -193,6 +192,10 @@ namespace Symbol.Barcode
 			pendingRead = readerData;
 		}
 
+		/// <summary>
+		/// Fills the pending read with each complete line appended to the scanner input file since
+		/// the reader was enabled, one line per read.
+		/// </summary>
 		void ReadInput()
 		{
 			if (InputFile == null || !File.Exists(InputFile))

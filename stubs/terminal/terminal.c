@@ -18,21 +18,30 @@
 #define ERROR_NOT_SUPPORTED 50
 #define ERROR_INSUFFICIENT_BUFFER 122
 
+/* Copies the setting into the caller's UTF-16 buffer of size characters, cut to fit with its
+   terminating NUL; 0 when the setting is unset. */
+static int copy_setting(const char *name, uint16_t *buffer, int size)
+{
+	const char *value = getenv(name);
+	int i, n;
+	if (value == NULL || buffer == NULL || size <= 0)
+		return 0;
+	n = (int)strlen(value);
+	if (n > size - 1)
+		n = size - 1;
+	for (i = 0; i < n; i++)
+		buffer[i] = (unsigned char)value[i];
+	buffer[n] = 0;
+	return 1;
+}
+
 /* ---- coredll ---- */
 
 int SystemParametersInfo(int uiAction, int uiParam, uint16_t *pvParam, int fWinIni)
 {
-	const char *oem = getenv("TERMINAL_OEM_INFO");
-	int i, n;
-	if (uiAction != SPI_GETOEMINFO || oem == NULL || pvParam == NULL || uiParam <= 0)
+	if (uiAction != SPI_GETOEMINFO)
 		return 0;
-	n = (int)strlen(oem);
-	if (n > uiParam - 1)
-		n = uiParam - 1;
-	for (i = 0; i < n; i++)
-		pvParam[i] = (unsigned char)oem[i];
-	pvParam[n] = 0;
-	return 1;
+	return copy_setting("TERMINAL_OEM_INFO", pvParam, uiParam);
 }
 
 /* DEVICE_ID: size, preset-ID offset and length, platform-ID offset and length, then the bytes.
@@ -88,17 +97,7 @@ int SetLocalTime(const SYSTEMTIME *t)
 
 int UnitGetSerialNumber(uint16_t *serialNumber, int maxLen)
 {
-	const char *serial = getenv("TERMINAL_SERIAL_NUMBER");
-	int i, n;
-	if (serial == NULL || serialNumber == NULL || maxLen <= 0)
-		return 0;
-	n = (int)strlen(serial);
-	if (n > maxLen - 1)
-		n = maxLen - 1;
-	for (i = 0; i < n; i++)
-		serialNumber[i] = (unsigned char)serial[i];
-	serialNumber[n] = 0;
-	return 1;
+	return copy_setting("TERMINAL_SERIAL_NUMBER", serialNumber, maxLen);
 }
 
 /* The ID's bytes, cut or padded with zeros to the buffer's size. */
