@@ -17,8 +17,7 @@ namespace GARDAREN.Mobile.Tests
 		{
 			Terminal.Start("Symbol", "Symbol MC9000", "MC9-TEST", "ABCDEFGHIJKLMNOP");
 			AppController.Start();
-			foreach (string table in new[] { "Record.DB", "Record.inf", "Item.DB", "DeviceID.dat" })
-				File.Delete(Path.Combine(AppController.AppFolderOnPermanentStorage, table));
+			Terminal.ClearStorage();
 			Database.Connect();
 			DataExchange.RequestFolder = AppController.AppFolderOnPermanentStorage;
 			string pc = PcTool.NewFolder();

@@ -52,13 +52,21 @@ namespace GARDAREN.Mobile.Tests
 		{
 			Start(family, oemInfo, "TEST-1", "ABCDEFGHIJKLMNOP");
 			AppController.Start();
-			foreach (string table in new[] { "Record.DB", "Record.inf", "Item.DB" })
-				File.Delete(Path.Combine(AppController.AppFolderOnPermanentStorage, table));
+			ClearStorage();
 			MemoryCache.Clear();
 			StockControlForm form = new StockControlForm();
 			form.Show();
 			Xdotool("windowfocus " + form.Handle);
 			return form;
+		}
+
+		/// <summary>
+		/// Removes the app's tables and HHT ID from the terminal's permanent storage.
+		/// </summary>
+		public static void ClearStorage()
+		{
+			foreach (string file in new[] { "Record.DB", "Record.inf", "Item.DB", "DeviceID.dat" })
+				File.Delete(Path.Combine(AppController.AppFolderOnPermanentStorage, file));
 		}
 
 		public static void StopApp(StockControlForm form)
