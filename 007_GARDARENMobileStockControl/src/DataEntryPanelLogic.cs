@@ -83,7 +83,7 @@ namespace GARDAREN.Mobile.StockControl
 			{
 				get
 				{
-					return txtField1Value.Enabled;
+					return !txtField1Value.Enabled;
 				}
 				set
 				{

@@ -441,14 +441,11 @@ namespace GARDAREN.Mobile.StockControl
 			SwitchToRecordInfoEntry();
 		}
 
-		/// <summary>
-		/// The getter returns Enabled, which is the opposite of what the setter was given.
-		/// </summary>
 		private bool ItemInfo_Readonly
 		{
 			get
 			{
-				return DataEntryPanel.ItemInfoPanel_ItemCode.Enabled;
+				return !DataEntryPanel.ItemInfoPanel_ItemCode.Enabled;
 			}
 			set
 			{
@@ -612,7 +609,10 @@ namespace GARDAREN.Mobile.StockControl
 			}
 			// controlToFocusOnReturn is the control that last had focus when the list opened, and
 			// it may be null if nothing had focus yet.
-			controlToFocusOnReturn.Focus();
+			if (controlToFocusOnReturn != null)
+			{
+				controlToFocusOnReturn.Focus();
+			}
 		}
 
 		private void AddRecord()
