@@ -91,6 +91,21 @@ namespace GARDAREN.Mobile.Tests
 		}
 
 		[Fact]
+		public void AnAuditRecordWithoutAStockCodeTakesItFromTheItemDatabaseByBarcode()
+		{
+			WriteRetalixFiles(folder);
+			string input = Path.Combine(folder, "records.txt");
+			string output = Path.Combine(folder, "audit.txt");
+			File.WriteAllText(input, "7,A,4770000000028,2\r\n");
+
+			Assert.Equal("7", ItemFileConverter.ConvertToRetalix(new DateTime(2026, 12, 13), input, folder, output));
+
+			string[] fields = File.ReadAllText(output).Split(',');
+			Assert.Equal("B24          ", fields[5]);
+			Assert.Equal("      24", fields[7]);
+		}
+
+		[Fact]
 		public void AMissingRetalixFileIsACommandLineError()
 		{
 			WriteRetalixFiles(folder);
@@ -107,7 +122,7 @@ namespace GARDAREN.Mobile.Tests
 		[InlineData("/SendItems", 1, "Not enough arguments")]
 		[InlineData("/ReadData -Clear out.txt", 1, "Unknown option '-Clear'")]
 		[InlineData("/Install Nokia", 1, "Unknown device")]
-		[InlineData("/Format", 2, "Unknown command")]
+		[InlineData("/Format", 1, "Unknown command")]
 		[InlineData("/CheckForData", 2, "Device application not started.")]
 		[InlineData("/SendItems bad.txt", 4, "Line 2: Item line should have 3 fields")]
 		public void TheCommandLineEndsWithItsReturnCode(string arguments, int exitCode, string message)

@@ -405,12 +405,12 @@ namespace GARDAREN.Mobile.StockControl
 						switch (fields.Length)
 						{
 							// Five fields carry the stock code directly. Four fields mean it must
-							// be looked up from the item database.
+							// be looked up from the item database, whose codes are the barcodes.
 							case 5:
 								stockCode = System.Convert.ToInt32(fields[4]);
 								break;
 							case 4:
-								stockCode = System.Convert.ToInt32(RetrieveUomByItemCode(itemCode, inRetalixFormatSendFileDir, AppInfo.DeviceEncoding));
+								stockCode = System.Convert.ToInt32(RetrieveUomByItemCode(fields[2], inRetalixFormatSendFileDir, AppInfo.DeviceEncoding));
 								break;
 							default:
 								throw new BadInputFileSyntaxException("Invalid input file, possibly old format");

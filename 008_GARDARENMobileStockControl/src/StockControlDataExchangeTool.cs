@@ -118,7 +118,7 @@ namespace GARDAREN.Mobile.StockControl
 							break;
 
 					default:
-							throw new ApplicationException("Unknown command");
+							throw new BadCmdLineException("Unknown command");
 				}
 			}
 			catch(Exception ex)
