@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using BCD.net;
 using GARDAREN.Mobile.StockControl;
 using Xunit;
 
@@ -93,6 +94,15 @@ namespace GARDAREN.Mobile.Tests
 				Device.Scanner.DataScanned -= scanned.Add;
 				File.Delete(input);
 			}
+		}
+
+		[Fact]
+		public void DisposingTheBarcodeEngineClosesIt()
+		{
+			CBScanner scanner = new CBScanner();
+			scanner.Enable(true);
+			scanner.Dispose();
+			Assert.False(CBScanner.BcdIsEnabled());
 		}
 
 		static void PumpUntil(Func<bool> condition)

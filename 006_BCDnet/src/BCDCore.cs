@@ -31,12 +31,25 @@ namespace BCD.net
 
 		#region declare of destructor.
 		/// <summary>
-		/// The device is closed only when this object is finalized, not when the component is
-		/// disposed.
+		/// The device is closed when this object is finalized, unless the component was disposed,
+		/// which closes it first.
 		/// </summary>
 		~CBScanner()
 		{
 			BcdClose();		//close scanner device
+		}
+
+		/// <summary>
+		/// Closes the device and the message window; disposing suppresses the finalizer.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				scanMsgWnd.Dispose();
+				BcdClose();		//close scanner device
+			}
+			base.Dispose(disposing);
 		}
 		#endregion
 

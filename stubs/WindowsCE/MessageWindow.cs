@@ -11,7 +11,7 @@ namespace Microsoft.WindowsCE.Forms
 		public IntPtr LParam;
 	}
 
-	public class MessageWindow
+	public class MessageWindow : IDisposable
 	{
 		static int lastHandle;
 
@@ -23,6 +23,11 @@ namespace Microsoft.WindowsCE.Forms
 		}
 
 		protected virtual void WndProc(ref Message m)
+		{
+		}
+
+		// No window stands behind the handle here, so there is nothing to destroy.
+		public void Dispose()
 		{
 		}
 	}
