@@ -71,10 +71,11 @@ namespace GARDAREN.Mobile.Axiome
 		#region Private Methods
 		private void OnDataScanned(string data)
 		{
-			// A subscriber removed on another thread between the check and the call can make this
-			// a null invocation.
-			if (dataScanned != null)
-				dataScanned(data);
+			// The field is read once, so a subscriber removed on another thread between the check
+			// and the call cannot make this a null invocation.
+			DataScannedHandler handler = dataScanned;
+			if (handler != null)
+				handler(data);
 		}
 
 		private void OnScanned(string data, uint dataLength, int barType, long errorCode)

@@ -73,8 +73,9 @@ namespace GARDAREN.Mobile.GARDAREN
 		/// </summary>
 		private void OnDataScanned(string data)
 		{
-			if (dataScanned != null)
-				dataScanned(data);
+			DataScannedHandler handler = dataScanned;
+			if (handler != null)
+				handler(data);
 		}
 
 		private void OnScanned(string data, uint dataLength, 

@@ -31,10 +31,11 @@ namespace GARDAREN.Mobile.Symbol
     private void OnDataScanned(string data)
     {
       //check if the event has subscribers
-      if (DataScanned != null)
+      DataScannedHandler handler = DataScanned;
+      if (handler != null)
       {
         // Event exists - raise it
-        DataScanned(data);
+        handler(data);
       }
     }
 
