@@ -92,10 +92,9 @@ namespace BCD.net
 
             protected override void WndProc(ref Microsoft.WindowsCE.Forms.Message m)
 			{
-				int msg = m.Msg;
 				// Only the scan notification is handled here; every message still goes on to the
 				// base handler.
-				if (msg == WM_SCANNED)
+				if (m.Msg == WM_SCANNED)
 				{
 					// LParam of the scan message is kept as the status passed to subscribers as
 					// err.
@@ -125,7 +124,7 @@ namespace BCD.net
 			ScannerEventHandler handler = OnScannedEvent;
 			if (handler != null)
 			{
-				handler(instr,nLen,(int)BcdGetBarType(),err);
+				handler(instr,nLen,BcdGetBarType(),err);
 			}
 		}
 		#endregion		

@@ -21,7 +21,7 @@ namespace GARDAREN.Mobile.Symbol
 		{
 			// The found device may be null when no beeper is installed, and it is passed to the
 			// SDK constructor unchecked.
-			beeper = new global::Symbol.Notification.Beeper((global::Symbol.Generic.Device) this.FindNotificationDevice(NotifyType.Beeper));
+			beeper = new global::Symbol.Notification.Beeper(this.FindNotificationDevice(NotifyType.Beeper));
 		}
 
 		///<summary>

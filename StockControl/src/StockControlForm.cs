@@ -132,11 +132,11 @@ namespace GARDAREN.Mobile.StockControl
 			Database.Disconnect();
 			if (Device.HasScanner)
 			{
-				((IDisposable)Device.Scanner).Dispose();
+				Device.Scanner.Dispose();
 			}
 			if (Device.HasBeeper)
 			{
-				((IDisposable)Device.Beeper).Dispose();
+				Device.Beeper.Dispose();
 			}
 		}
 

@@ -105,9 +105,9 @@ namespace GARDAREN.Mobile.StockControl
 					throw new ApplicationException("Command execution timeout");
 
 				Connectivity.CopyFileFromDevice (DeviceResultFile, deviceAppDataExchangeFolder + DeviceResultFile, true);
-				using (StreamReader sw = new StreamReader(DeviceResultFile))
+				using (StreamReader sr = new StreamReader(DeviceResultFile))
 				{
-					string result = sw.ReadToEnd().Trim();
+					string result = sr.ReadToEnd().Trim();
 					// The device signals success only with the exact text "OK". Any other text is
 					// reported as a device error.
 					if (result != "OK")

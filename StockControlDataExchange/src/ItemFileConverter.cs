@@ -47,9 +47,9 @@ namespace GARDAREN.Mobile.StockControl
 		{
 			// These lengths are read from the ini file on every access, so they are cached once
 			// per conversion.
-			int lc = AppInfo.ItemFileFormat.CodeLength;
-			int ln = AppInfo.ItemFileFormat.NameLength;
-			int lp = AppInfo.ItemFileFormat.PriceLength;
+			int codeLength = AppInfo.ItemFileFormat.CodeLength;
+			int nameLength = AppInfo.ItemFileFormat.NameLength;
+			int priceLength = AppInfo.ItemFileFormat.PriceLength;
 
 			ArrayList lines = new ArrayList();	// New (converted) lines.
 
@@ -83,8 +83,8 @@ namespace GARDAREN.Mobile.StockControl
 					}
 
 					// Align fields lengths.
-					fields[0] = Align(fields[0], lc);
-					fields[1] = Align(fields[1], ln);
+					fields[0] = Align(fields[0], codeLength);
+					fields[1] = Align(fields[1], nameLength);
 					// The price must be digits only after trimming, so "12.50" or "-5" is rejected
 					// here.
 					if (!IsNumber(fields[2].Trim()))
@@ -93,7 +93,7 @@ namespace GARDAREN.Mobile.StockControl
 						errorCount++;
 						continue;
 					}
-					fields[2] = Align(fields[2], lp);
+					fields[2] = Align(fields[2], priceLength);
 
 					// Add line to output.
 					lines.Add (String.Join(";", fields));
@@ -114,16 +114,15 @@ namespace GARDAREN.Mobile.StockControl
 			using (StreamWriter sw = new StreamWriter(deviceFormatFileName, false, deviceEncoding))
 			{
 				// Make hand-held device happy: write code page header.
-				FileStream fso = (FileStream)sw.BaseStream;
 				// The code page goes first as two bytes, high byte first: 1257 (0x04E9) is written
 				// as 0x04 then 0xE9. Only the low 16 bits are kept.
 				int codepage = deviceEncoding.CodePage;
-				fso.WriteByte((byte)((codepage >> 8) & 0xFF));
-				fso.WriteByte((byte)((codepage >> 0) & 0xFF));
+				sw.BaseStream.WriteByte((byte)((codepage >> 8) & 0xFF));
+				sw.BaseStream.WriteByte((byte)((codepage >> 0) & 0xFF));
 
 				// Lines end with a bare '\n' whatever the platform newline is.
-				foreach (string ln2 in lines)
-					sw.Write(ln2 + '\n');
+				foreach (string line in lines)
+					sw.Write(line + '\n');
 			}
 		}
 
@@ -138,11 +137,11 @@ namespace GARDAREN.Mobile.StockControl
 			string outDeviceFormatFileName,
 			Encoding deviceEncoding)
 		{
-			int lc = AppInfo.ItemFileFormat.CodeLength;
-			int ln = AppInfo.ItemFileFormat.NameLength;
-			int lp = AppInfo.ItemFileFormat.PriceLength;
-			int ls = AppInfo.ItemFileFormat.ShortLength;
-			int lb = AppInfo.ItemFileFormat.BoolLength;
+			int codeLength = AppInfo.ItemFileFormat.CodeLength;
+			int nameLength = AppInfo.ItemFileFormat.NameLength;
+			int priceLength = AppInfo.ItemFileFormat.PriceLength;
+			int shortLength = AppInfo.ItemFileFormat.ShortLength;
+			int boolLength = AppInfo.ItemFileFormat.BoolLength;
 
 			List<string> lines = new List<string>(); // New (converted) lines.
 
@@ -306,13 +305,13 @@ namespace GARDAREN.Mobile.StockControl
 						// item code.
 						foreach (string target in barcodeToItemMap[scanCode])
 							lines.Add (String.Join(";", new string[] {
-								Align(target, lc),
-								Align(desc, ln),
-								Align(priceOrig, lp),
-								Align(isNonStock, lb),
-								Align(stockCode, ls),
-								Align(uomDesc, ln),
-								Align(priceRetail, lp)
+								Align(target, codeLength),
+								Align(desc, nameLength),
+								Align(priceOrig, priceLength),
+								Align(isNonStock, boolLength),
+								Align(stockCode, shortLength),
+								Align(uomDesc, nameLength),
+								Align(priceRetail, priceLength)
 							}));
 					}
 				}
@@ -333,13 +332,12 @@ namespace GARDAREN.Mobile.StockControl
 			using (StreamWriter sw = new StreamWriter(outDeviceFormatFileName, false, deviceEncoding))
 			{
 				// Make hand-held device happy: write code page header.
-				FileStream fso = (FileStream)sw.BaseStream;
 				int codepage = deviceEncoding.CodePage;
-				fso.WriteByte((byte)((codepage >> 8) & 0xFF));
-				fso.WriteByte((byte)((codepage >> 0) & 0xFF));
+				sw.BaseStream.WriteByte((byte)((codepage >> 8) & 0xFF));
+				sw.BaseStream.WriteByte((byte)((codepage >> 0) & 0xFF));
 
-				foreach (string ln2 in lines)
-					sw.Write(ln2 + '\n');
+				foreach (string line in lines)
+					sw.Write(line + '\n');
 			}
 		}
 
